@@ -113,7 +113,7 @@ namespace VerificationDevice.Certificate
                            {"CompanyLabel", Language.Instance.Get("Certificate.Measurement.Company")},
                            {"DepartmentLabel", Language.Instance.Get("Certificate.Measurement.Department")},
                            { "FlowMeterSNLabel", Language.Instance.Get("Certificate.Measurement.ProductSN") },
-                           { "FlowMeterSN", protocol.FlowMeterTellezoSerialNumber }
+                           { "FlowMeterSN", protocol.FlowMeterBmeSerialNumber }
                        };
         }
 

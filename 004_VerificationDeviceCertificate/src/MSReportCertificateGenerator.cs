@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Data;
 using Dorvimex.Globalization.Languages;
 using System.Collections.Generic;
-using VerificationDevice.Entities;
 using Microsoft.Reporting.WinForms;
 
 namespace VerificationDevice.Certificate

@@ -98,9 +98,9 @@ namespace Entities
                     {
                         // The per-second value is multiplied by 3600 to give per-hour input for
                         // the converter, e.g. 0.01 becomes 36. The target unit is
-                        // FlowUnits.Gallons_min, despite the Ft3S name.
+                        // FlowUnits.GAL_MIN, despite the Ft3S name.
                         maximumFlowRateValueFt3S = FlowUnitsHelper.ConvertFlowRateM3H2Dest(maximumFlowRateValueM3pS.Value * 60
-                            * 60, FlowUnits.Gallons_min);
+                            * 60, FlowUnits.GAL_MIN);
                     }
                 }
             }
