@@ -17,7 +17,7 @@ namespace Tests
         internal static Controler NewControler(out string dir)
         {
             dir = TestData.NewTempDir();
-            File.Copy(Path.Combine(TestData.OutputDir, "Database.sdf"), Path.Combine(dir, "Database.sdf"));
+            File.Copy(TestData.ShippedDatabase, Path.Combine(dir, "Database.sdf"));
             return new Controler(dir);
         }
 

@@ -15,6 +15,12 @@ namespace Tests
     {
         public static readonly string OutputDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
+        /// <summary>
+        /// A copy of the shipped database taken before any test runs; the program's tests use the
+        /// one in the output folder and put this copy back.
+        /// </summary>
+        public static readonly string ShippedDatabase = CopyShippedDatabase();
+
         public const string InLimits = "P20260301_102030.xml";
         public const string OutOfLimits = "P20260302_140500.xml";
 
@@ -30,6 +36,13 @@ namespace Tests
             language.LoadByKey(key);
             Dorvimex.Globalization.Languages.Language.SetInstance(language);
             return language;
+        }
+
+        private static string CopyShippedDatabase()
+        {
+            string copy = Path.Combine(NewTempDir(), "Database.sdf");
+            File.Copy(Path.Combine(OutputDir, "Database.sdf"), copy);
+            return copy;
         }
 
         public static string NewTempDir()

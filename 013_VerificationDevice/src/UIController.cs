@@ -296,11 +296,12 @@ namespace VerificationDevice
             // case-sensitive substrings.
             if (!filter.IsEnabled) return true;
 
-            // ProductSN is checked for null first. The other fields are used directly.
+            // ProductSN and CustomerTag, which a protocol may lack, are checked for null first. The
+            // serial numbers are used directly.
             toReturn &= filter.ProductSN == string.Empty || (item.FlowMeter.ProductSN != null && item.FlowMeter.ProductSN.Contains(filter.ProductSN));
             toReturn &= filter.VerificationDeviceSN == string.Empty || item.VerificationDevice.SerialNumber.Contains(filter.VerificationDeviceSN);
             toReturn &= filter.ElectronicsSN == string.Empty || item.FlowMeter.SerialNumber.Contains(filter.ElectronicsSN);
-            toReturn &= filter.CustomerTag == string.Empty || item.CustomerTag.Contains(filter.CustomerTag);
+            toReturn &= filter.CustomerTag == string.Empty || (item.CustomerTag != null && item.CustomerTag.Contains(filter.CustomerTag));
 
             return toReturn;
         }
@@ -351,8 +352,12 @@ namespace VerificationDevice
         {
             if (File.Exists(destFile))
             {
-                // Opens the exported file with the program Windows associates with its extension.
-                var p = new Process { StartInfo = { FileName = destFile } };
+                // Opens the exported file with the program the desktop associates with its
+                // extension. Mono does not hand a data file on to the desktop's handler
+                // (mono/mono#19836), so on Unix that handler, xdg-open, is started directly.
+                var p = Environment.OSVersion.Platform == PlatformID.Unix
+                    ? new Process { StartInfo = { FileName = "xdg-open", Arguments = "\"" + destFile + "\"" } }
+                    : new Process { StartInfo = { FileName = destFile } };
                 p.Start();
             }
         }

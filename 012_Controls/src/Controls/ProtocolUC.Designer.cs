@@ -68,9 +68,9 @@ namespace Controls
             this.listView1.FullRowSelect = true;
             this.listView1.GridLines = true;
             this.listView1.HideSelection = false;
-            this.listView1.Location = new System.Drawing.Point(0, 140);
+            this.listView1.Location = new System.Drawing.Point(0, 160);
             this.listView1.Name = "listView1";
-            this.listView1.Size = new System.Drawing.Size(460, 411);
+            this.listView1.Size = new System.Drawing.Size(460, 391);
             this.listView1.SmallImageList = this.imageList1;
             this.listView1.TabIndex = 1;
             this.listView1.UseCompatibleStateImageBehavior = false;
@@ -127,7 +127,7 @@ namespace Controls
             this.panelIdentification.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelIdentification.Location = new System.Drawing.Point(0, 0);
             this.panelIdentification.Name = "panelIdentification";
-            this.panelIdentification.Size = new System.Drawing.Size(460, 140);
+            this.panelIdentification.Size = new System.Drawing.Size(460, 160);
             this.panelIdentification.TabIndex = 0;
             // 
             // labelTesterName
@@ -229,7 +229,7 @@ namespace Controls
             // buttonSave
             // 
             this.buttonSave.LanguageKey = "Protocol.Detail.Save";
-            this.buttonSave.Location = new System.Drawing.Point(370, 112);
+            this.buttonSave.Location = new System.Drawing.Point(370, 130);
             this.buttonSave.Name = "buttonSave";
             this.buttonSave.Size = new System.Drawing.Size(75, 23);
             this.buttonSave.TabIndex = 12;
