@@ -52,7 +52,6 @@ namespace VerificationDevice
 
         private void FormMain_Load(object sender, EventArgs e)
         {
-            this.Text = Language.Instance.Get("Application.Name");
             this.protocolBrowserUC1.Init();
             this.protocolBrowserUC1.IsDeveloper = false;
             this.uiController = new UIController(this, this.protocolBrowserUC1.listView1, this.protocolBrowserUC1.protocolUC1);
