@@ -35,7 +35,7 @@ namespace Tests
 
             DataRow fm = CertificateGenerator.GetFlowMeterDataSet(p, "Certificate.FlowMeterDataSet.xsd", "FlowMeterDataTable").Tables[0].Rows[0];
             Assert.Equal("DN50mm - 2inch", fm["Diameter"]);
-            Assert.StartsWith("36.000 m³/h", (string)fm["MaximumFlowRate"]);
+            Assert.Equal("36.000 m³/h (1271.328 ft³/h)", (string)fm["MaximumFlowRate"]);
             Assert.Equal("Diameter", fm["DiameterLabel"]);
             DataTable vd = CertificateGenerator.GetVDDataSet(p, "Certificate.VerificationDeviceDataSet.xsd", "VDDataTable").Tables[0];
             Assert.Equal("VD-0042", vd.Rows[0]["SerialNumber"]);

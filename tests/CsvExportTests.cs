@@ -54,7 +54,7 @@ namespace Tests
             string[] first = File.ReadAllLines(Path.Combine(dir, "E1001 2026-03-01 10-20-30.csv"));
             Assert.Equal("MAG 5000;P-77;E1001", first[0]);
             Assert.EndsWith(";CoilResistance;Insulation;FlowDeviation", first[1]);
-            string[] second = File.ReadAllLines(Path.Combine(dir, "E2002 2026-03-02 02-05-00.csv"));
+            string[] second = File.ReadAllLines(Path.Combine(dir, "E2002 2026-03-02 14-05-00.csv"));
             Assert.EndsWith(";CoilResistance;ZeroPoint", second[1]);
         }
     }

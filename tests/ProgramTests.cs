@@ -165,9 +165,9 @@ namespace Tests
 
             form.ExportEachTo(dir);
 
-            Assert.Equal(new[] { "E1001 2026-03-01 10-20-30.csv", "E2002 2026-03-02 02-05-00.csv" },
+            Assert.Equal(new[] { "E1001 2026-03-01 10-20-30.csv", "E2002 2026-03-02 14-05-00.csv" },
                 Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(f => f));
-            Assert.Contains("64.8;", File.ReadAllText(Path.Combine(dir, "E2002 2026-03-02 02-05-00.csv")));
+            Assert.Contains("64.8;", File.ReadAllText(Path.Combine(dir, "E2002 2026-03-02 14-05-00.csv")));
         }
 
         [Fact]

@@ -98,9 +98,9 @@ namespace Entities
                     {
                         // The per-second value is multiplied by 3600 to give per-hour input for
                         // the converter, e.g. 0.01 becomes 36. The target unit is
-                        // FlowUnits.GAL_MIN, despite the Ft3S name.
+                        // FlowUnits.FT3_S, as the Ft3S name says.
                         maximumFlowRateValueFt3S = FlowUnitsHelper.ConvertFlowRateM3H2Dest(maximumFlowRateValueM3pS.Value * 60
-                            * 60, FlowUnits.GAL_MIN);
+                            * 60, FlowUnits.FT3_S);
                     }
                 }
             }
@@ -456,9 +456,8 @@ namespace Entities
         public string GetExportFileName()
         {
             string serialnumber = flowMeter != null ? flowMeter.SerialNumber : string.Empty;
-            // "hh" is a 12-hour clock with no AM/PM, so morning and evening runs at the same clock
-            // time give the same file name. The hyphens keep colons out of the file name.
-            return string.Format("{0} {1}.csv", serialnumber, Date.ToString("yyyy-MM-dd hh-mm-ss"));
+            // "HH" is a 24-hour clock. The hyphens keep colons out of the file name.
+            return string.Format("{0} {1}.csv", serialnumber, Date.ToString("yyyy-MM-dd HH-mm-ss"));
         }
 
         /// <summary>
