@@ -50,6 +50,7 @@ namespace System.Management
             string[] disks = (Environment.GetEnvironmentVariable("WMI_USB_DISKS") ?? string.Empty)
                 .Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             Match id = Regex.Match(query, @"DeviceID='[^']*?(\d+)[^']*'");
+            int queriedDisk = id.Success ? int.Parse(id.Groups[1].Value) : -1;
             for (int i = 0; i < disks.Length; i++)
             {
                 string[] entry = disks[i].Split(new[] { '=' }, 2);
@@ -59,13 +60,11 @@ namespace System.Management
                     item["DeviceID"] = @"\\.\PHYSICALDRIVE" + i;
                     item["Caption"] = entry[0];
                 }
-                else if (id.Success && int.Parse(id.Groups[1].Value) == i
-                    && query.Contains("Win32_DiskDriveToDiskPartition"))
+                else if (queriedDisk == i && query.Contains("Win32_DiskDriveToDiskPartition"))
                 {
                     item["DeviceID"] = "Disk #" + i + ", Partition #0";
                 }
-                else if (id.Success && int.Parse(id.Groups[1].Value) == i
-                    && query.Contains("Win32_LogicalDiskToPartition") && entry.Length == 2)
+                else if (queriedDisk == i && query.Contains("Win32_LogicalDiskToPartition") && entry.Length == 2)
                 {
                     item["Name"] = entry[1];
                 }
