@@ -1,4 +1,7 @@
 using System;
+using System.Globalization;
+using System.IO;
+using System.Threading;
 using DataParser;
 using Entities;
 using Xunit;
@@ -28,6 +31,21 @@ namespace Tests
             Assert.Equal(50, p.Data[0].LoLimit);
             Assert.Equal(55, p.Data[0].Expected);
             Assert.Equal("FlowDeviation", p.Data[2].Name);
+
+            // The protocol date is read in the invariant format whatever the machine's culture.
+            string file = Path.Combine(TestData.NewTempDir(), "P.xml");
+            File.WriteAllText(file, File.ReadAllText(TestData.SampleFile(TestData.InLimits))
+                .Replace("2026-03-01T10:20:30", "03/01/2026 10:20:30"));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                Assert.Equal(new DateTime(2026, 3, 1, 10, 20, 30), new Parser().Parse(file).Date);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -54,9 +54,9 @@ namespace DataParser
                 p.Version = n2.InnerText;
                 //date
                 n2 = n.SelectSingleNode("date");
-                // The date is parsed with the current culture and throws if the text does not
-                // parse.
-                p.Date = DateTime.Parse(n2.InnerText);
+                // The date is parsed with the invariant culture, as the device dates below, and
+                // throws if the text does not parse.
+                p.Date = DateTime.Parse(n2.InnerText, CultureInfo.InvariantCulture);
                 //testId
                 n2 = n.SelectSingleNode("testId");
                 if(n2 != null)
@@ -200,7 +200,7 @@ namespace DataParser
             }
             if (text.Contains("inf"))
             {
-                return float.PositiveInfinity;
+                return text.Contains("-inf") ? float.NegativeInfinity : float.PositiveInfinity;
             }
 
             // Invariant culture makes a dot the decimal separator whatever the machine locale is,
