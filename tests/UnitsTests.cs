@@ -26,6 +26,8 @@ namespace Tests
             Assert.Equal(1000, VolumeUnitsHelper.MetricVolume2UserUnits(1, VolumeUnits.Liters), 9);
             Assert.Equal(1233.48183754752, VolumeUnitsHelper.VolumeUserUnits2Metric(1, VolumeUnits.Acre_Feet), 9);
             Assert.Equal(5, VolumeUnitsHelper.Pulses2VolumeM3(5000, 1000));
+            // Pounds have no volume factor.
+            Assert.Throws<NotImplementedException>(() => VolumeUnitsHelper.MetricVolume2UserUnits(1, VolumeUnits.Pounds));
             Assert.Equal(0.3048, LengthUnitsHelper.ConvertUser2Meter(1, LengthUnits.Feet), 12);
             Assert.Equal(2.5, LengthUnitsHelper.ConvertMeter2User(LengthUnitsHelper.ConvertUser2Meter(2.5, LengthUnits.Inch), LengthUnits.Inch), 12);
             Assert.Equal("mm", LengthUnitsHelper.GetCode(LengthUnits.Millimeter));

@@ -146,6 +146,8 @@ namespace Dorvimex.FlowMeter.Business.Controller
                     // One acre-foot is 43560 ft3 × 0.028316846592, which equals 1233.48 m3.
                     ret = 1233.48183754752;
                     break;
+                default:
+                    throw new NotImplementedException("ConversionOneVolumeToM3, unknown VolumeUnit" + sourceUnit);
             }
             return ret;
         }
@@ -174,7 +176,6 @@ namespace Dorvimex.FlowMeter.Business.Controller
 
         public static double MetricVolume2UserUnits(double volume, VolumeUnits destUnit)
         {
-            // For a unit whose factor is 0, this divides by zero and yields infinity or NaN.
             return volume/ConversionOneVolumeToM3(destUnit);
         }
 
