@@ -179,9 +179,11 @@ namespace VerificationDevice.Certificate
             DataSet dataSet = new DataSet();
             // The schema is read from a resource embedded in this assembly; the name must include
             // the resource namespace prefix, as in "Certificate.MeasuredDataSet.xsd".
-            Stream xsdStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(
-                xsdName);
-            dataSet.ReadXmlSchema(xsdStream);
+            using (Stream xsdStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(
+                xsdName))
+            {
+                dataSet.ReadXmlSchema(xsdStream);
+            }
             // Holds only if the schema declares a table named tableName; otherwise this lookup
             // returns null and the first Rows.Add fails.
             DataTable dataTable = dataSet.Tables[tableName];
@@ -227,9 +229,11 @@ namespace VerificationDevice.Certificate
         private static DataSet GetDeviceDataSet(Protocol.DeviceInfo device, string xsdName, string tableName)
         {
             DataSet dataSet = new DataSet();
-            Stream xsdStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(
-                xsdName);
-            dataSet.ReadXmlSchema(xsdStream);
+            using (Stream xsdStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(
+                xsdName))
+            {
+                dataSet.ReadXmlSchema(xsdStream);
+            }
 
             DataRow row = dataSet.Tables[tableName].Rows.Add();
             row["ProductName"] = device.ProductName;

@@ -19,8 +19,10 @@ namespace VerificationDevice.Certificate
         internal  DataSet ConvertDataToDataset(IDictionary<string, object> parameters, string xsdName, string tableName)
         {
             DataSet certificateOutDataSet = new DataSet();
-            Stream xmlSchemaStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(xsdName);
-            certificateOutDataSet.ReadXmlSchema(xmlSchemaStream);
+            using (Stream xmlSchemaStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(xsdName))
+            {
+                certificateOutDataSet.ReadXmlSchema(xmlSchemaStream);
+            }
             DataTable certificateOutTable = certificateOutDataSet.Tables[tableName];
             // Rows.Add() with no values appends the single row; columns without a matching
             // parameter keep their schema default or DBNull.
