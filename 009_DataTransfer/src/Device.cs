@@ -20,18 +20,23 @@ namespace DataTransfer
                 {
                     var wmiQueryString = "select * from Win32_DiskDrive where InterfaceType='USB'";
                     using (var searcher = new ManagementObjectSearcher(wmiQueryString))
+                    using (var drives = searcher.Get())
                     {
-                        foreach (ManagementObject drive in searcher.Get())
+                        foreach (ManagementObject drive in drives)
                         {
                             // The disk's DeviceID is pasted into the query as it is, with no
                             // escaping.
-                            foreach (ManagementObject partition in new ManagementObjectSearcher("ASSOCIATORS OF {Win32_DiskDrive.DeviceID='" + drive["DeviceID"] + "'} WHERE AssocClass = Win32_DiskDriveToDiskPartition").Get())
+                            using (var partitionSearcher = new ManagementObjectSearcher("ASSOCIATORS OF {Win32_DiskDrive.DeviceID='" + drive["DeviceID"] + "'} WHERE AssocClass = Win32_DiskDriveToDiskPartition"))
+                            using (var partitions = partitionSearcher.Get())
+                            foreach (ManagementObject partition in partitions)
                             {
                                 
                                 // Walks from each partition to the logical disk that holds its
                                 // drive letter; a drive with several lettered partitions adds one
                                 // entry per letter.
-                                foreach (ManagementObject disk in new ManagementObjectSearcher("ASSOCIATORS OF {Win32_DiskPartition.DeviceID='" + partition["DeviceID"] + "'} WHERE AssocClass = Win32_LogicalDiskToPartition").Get())
+                                using (var diskSearcher = new ManagementObjectSearcher("ASSOCIATORS OF {Win32_DiskPartition.DeviceID='" + partition["DeviceID"] + "'} WHERE AssocClass = Win32_LogicalDiskToPartition"))
+                                using (var disks = diskSearcher.Get())
+                                foreach (ManagementObject disk in disks)
                                 {
                                     var name = drive["Caption"].ToString();
 

@@ -111,6 +111,8 @@ namespace VerificationDevice
                 if (!tmp.Exists(d => d.Drive == oldDevice.Drive))
                 {
                     devices.RemoveAll(d => d.Drive == oldDevice.Drive);
+                    // The next entry has moved to index i, so it is checked next.
+                    i--;
                     isRemoved = true;
                 }
             }
@@ -163,6 +165,8 @@ namespace VerificationDevice
 
                             pf.ShowDialog();
                             countOfImportedFiles = pf.Count;
+                            pf.Dispose();
+                            f.Dispose();
                         }
                         finally
                         {
@@ -172,8 +176,9 @@ namespace VerificationDevice
                         DeleteQuery(openForm.Filenames, countOfImportedFiles);
                         Update();
                     }
-                    // Cleared so the next device change builds a new dialog instead of reusing
-                    // this one.
+                    // Disposed and cleared so the next device change builds a new dialog instead
+                    // of reusing this one.
+                    openForm.Dispose();
                     openForm = null;
                 }
             }
