@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Controls;
 using Core;
 using Entities;
+using Rennefen.Zenlebex.Entities.Sort;
 using VerificationDevice;
 using Xunit;
 
@@ -67,6 +68,8 @@ namespace Tests
             // The first row is selected and its values shown.
             Assert.True(browser.listView1.Items[0].Selected);
             Assert.Equal(2, browser.protocolUC1.listView1.Items.Count);
+            // A row whose date cell is empty sorts level with any other instead of failing.
+            Assert.Equal(0, ((Sorter)browser.listView1.ListViewItemSorter).Compare(browser.listView1.Items[0], new ListViewItem("")));
         }
 
         [Fact]

@@ -93,7 +93,7 @@ namespace Controls
             this.SetLocalize();
             this.protocolUC1.SetLocalize();
 
-            this.panelBrowserHeader.Height = chFilter.Checked ? 50 : 28;
+            this.panelBrowserHeader.Height = chFilter.Checked ? 75 : 28;
         }
         #endregion
 

@@ -68,11 +68,12 @@ namespace Rennefen.Zenlebex.Entities.Sort
             ListViewItem lo = (ListViewItem)y;
             if (sortAsDateTime)
             {
-                // The cell text is parsed with the current culture. Text that is not a date throws
-                // FormatException out of the sort.
-                DateTime f = DateTime.Parse(li.SubItems[this.sortColumn].Text);
-                DateTime t = DateTime.Parse(lo.SubItems[this.sortColumn].Text);
-                result = f.CompareTo(t);
+                // The cell text is parsed with the current culture. As with strings, the pair counts
+                // as equal if either item has no cell at SortColumn or its text is not a date.
+                DateTime f, t;
+                result = (this.sortColumn < li.SubItems.Count && this.sortColumn < lo.SubItems.Count &&
+                    DateTime.TryParse(li.SubItems[this.sortColumn].Text, out f) &&
+                    DateTime.TryParse(lo.SubItems[this.sortColumn].Text, out t)) ? f.CompareTo(t) : 0;
             }
             else
             {
