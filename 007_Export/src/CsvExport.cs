@@ -16,27 +16,51 @@ namespace Export
 
         protected void StartExport(string fileName, List<Protocol> protocols, bool isAddIdentification)
         {
-            // The header is written only when the file does not exist yet, so appending to an
-            // existing file never repeats it; its columns are then whatever the earlier export
-            // enumerated.
+            // The header is written when the file does not exist yet, and again when the last
+            // header of the existing file does not begin with this export's columns, so appended
+            // rows always stand under their own columns. The identification goes only into a new
+            // file.
             this.isAppend = File.Exists(fileName);
+            string header = Language.Instance.Get("CsvExport.Header") + GetValuesName(protocols);
+            bool hasHeader = this.isAppend && (File.ReadLines(fileName).LastOrDefault(
+                l => l.StartsWith(Language.Instance.Get("CsvExport.Header"))) + ";").StartsWith(header + ";");
             this.sw = new StreamWriter(fileName, this.isAppend);            
-            if (!this.isAppend)
+            try
             {
-                if (isAddIdentification)
+                if (!hasHeader)
                 {
-                    // Identification comes from the first protocol only, so an empty list throws
-                    // here when identification is requested.
-                    Protocol p = protocols[0];
-                    this.sw.WriteLine(String.Format(
-                        "{0};{1};{2}",
-                        p.FlowMeter.ProductName,
-                        p.FlowMeter.ProductSN,
-                        p.FlowMeter.SerialNumber));
+                    if (!this.isAppend && isAddIdentification)
+                    {
+                        // Identification comes from the first protocol only, so an empty list
+                        // throws here when identification is requested.
+                        Protocol p = protocols[0];
+                        this.sw.WriteLine(String.Format(
+                            "{0};{1};{2}",
+                            Quote(p.FlowMeter.ProductName),
+                            Quote(p.FlowMeter.ProductSN),
+                            Quote(p.FlowMeter.SerialNumber)));
+                    }
+                    this.sw.WriteLine(header);
+                    this.sw.WriteLine();
                 }
-                this.sw.WriteLine(Language.Instance.Get("CsvExport.Header") + GetValuesName(protocols));
-                this.sw.WriteLine();
             }
+            catch
+            {
+                // Closed so that a failed start does not leave the file open and locked.
+                this.sw.Close();
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// A text holding the delimiter, a quote or a line break is put in quotes, its quotes
+        /// doubled, so that it stays one cell.
+        /// </summary>
+        private static string Quote(string text)
+        {
+            if (text == null || text.IndexOfAny(new[] { delimeter, '"', '\r', '\n' }) < 0)
+                return text;
+            return "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
         private string GetValuesName(List<Protocol> protocols)
@@ -94,11 +118,11 @@ namespace Export
             this.sw.WriteLine(string.Format(
                 "{0};{1};{2};{3};{4};{5};{6}",
                 p.Date,
-                p.CustomerTag,                
-                p.FlowMeter.ProductName,
-                p.FlowMeter.SerialNumber,
-                p.VerificationDevice.ProductName,
-                p.VerificationDevice.SerialNumber,
+                Quote(p.CustomerTag),                
+                Quote(p.FlowMeter.ProductName),
+                Quote(p.FlowMeter.SerialNumber),
+                Quote(p.VerificationDevice.ProductName),
+                Quote(p.VerificationDevice.SerialNumber),
                 records.ToString()
                 ));
         }
@@ -108,22 +132,29 @@ namespace Export
         {
             EnumerateMeasuredValues(protocols);
             StartExport(fileName, protocols, addIdentification);                        
-            // A protocol that fails to export is skipped and the remaining rows are still written.
+            // A protocol that fails to export is skipped and the remaining rows are still written;
+            // the first failure is then thrown, so the caller learns that rows are missing.
+            Exception failure = null;
             foreach (Protocol p in protocols)
             {
                 try
                 {
                     this.Export(p);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {                    
+                    failure = failure ?? ex;
                 }
             }            
             EndExport();
+            if (failure != null) throw failure;
         }
 
         public void ExportEachToOneFile(string directory, List<Protocol> protocols)
         {
+            // A protocol whose file fails is skipped and the others are still exported; the first
+            // failure is then thrown, so the caller learns that files are missing.
+            Exception failure = null;
             foreach (Protocol p in protocols)
             {
                 try
@@ -136,10 +167,12 @@ namespace Export
                     this.ExportEverythingToOneFile(fileName, processing, true);                    
                 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {                            
+                    failure = failure ?? ex;
                 }
             }
+            if (failure != null) throw failure;
         }
 
     }

@@ -166,7 +166,14 @@ namespace VerificationDevice
                 dialog.DefaultExt = "csv";
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    this.ExportSelectedTo(dialog.FileName);
+                    try
+                    {
+                        this.ExportSelectedTo(dialog.FileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        this.ShowExportError(ex);
+                    }
                 }
             }
         }
@@ -179,6 +186,14 @@ namespace VerificationDevice
         internal void ExportEachTo(string directory)
         {
             this.uiController.ExportEachToOneFile(directory, this.GetSelectedProtocols());
+        }
+
+        /// <summary>
+        /// An export that could not write every file or row says so, instead of ending the program.
+        /// </summary>
+        private void ShowExportError(Exception ex)
+        {
+            MessageBox.Show(this, ex.Message, Language.Instance.Get("Application.Name"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         #endregion
@@ -209,7 +224,14 @@ namespace VerificationDevice
                 dialog.Description = Language.Instance.Get("MainMenu.ExportEach.Description");
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    this.ExportEachTo(dialog.SelectedPath);
+                    try
+                    {
+                        this.ExportEachTo(dialog.SelectedPath);
+                    }
+                    catch (Exception ex)
+                    {
+                        this.ShowExportError(ex);
+                    }
                 }
             }
         }
