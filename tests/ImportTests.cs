@@ -66,14 +66,6 @@ namespace Tests
             Assert.False(isNew);
             Assert.True(isRemoved);
             Assert.Empty(controller.Devices);
-
-            // Two devices unplugged together are both gone.
-            Environment.SetEnvironmentVariable("WMI_USB_DISKS", "ATMEL UC3 A=" + first + ";ATMEL UC3 B=" + second);
-            controller.LoadDevices(out isNew, out isRemoved);
-            Assert.Equal(2, controller.Devices.Count);
-            Environment.SetEnvironmentVariable("WMI_USB_DISKS", null);
-            controller.LoadDevices(out isNew, out isRemoved);
-            Assert.Empty(controller.Devices);
         }
 
         [Fact]

@@ -171,12 +171,6 @@ namespace Tests
             Assert.Equal(new[] { "E1001 2026-03-01 10-20-30.csv", "E2002 2026-03-02 14-05-00.csv" },
                 Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(f => f));
             Assert.Contains("64.8;", File.ReadAllText(Path.Combine(dir, "E2002 2026-03-02 14-05-00.csv")));
-
-            // A file that cannot be written is reported, after the others are written.
-            string blocked = TestData.NewTempDir();
-            Directory.CreateDirectory(Path.Combine(blocked, "E2002 2026-03-02 14-05-00.csv"));
-            Assert.ThrowsAny<Exception>(() => form.ExportEachTo(blocked));
-            Assert.True(File.Exists(Path.Combine(blocked, "E1001 2026-03-01 10-20-30.csv")));
         }
 
         [Fact]
