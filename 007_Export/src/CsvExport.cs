@@ -21,9 +21,10 @@ namespace Export
             // rows always stand under their own columns. The identification goes only into a new
             // file.
             this.isAppend = File.Exists(fileName);
-            string header = Language.Instance.Get("CsvExport.Header") + GetValuesName(protocols);
+            string headerStart = Language.Instance.Get("CsvExport.Header");
+            string header = headerStart + GetValuesName(protocols);
             bool hasHeader = this.isAppend && (File.ReadLines(fileName).LastOrDefault(
-                l => l.StartsWith(Language.Instance.Get("CsvExport.Header"))) + ";").StartsWith(header + ";");
+                l => l.StartsWith(headerStart)) + ";").StartsWith(header + ";");
             this.sw = new StreamWriter(fileName, this.isAppend);            
             try
             {
