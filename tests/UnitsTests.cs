@@ -51,7 +51,7 @@ namespace Tests
             Assert.Equal(998.2, FlowUnitsHelper.GetWaterDensityTanaka(20), 1);
             Assert.Equal(999.972, FlowUnitsHelper.GetWaterDensityTanaka(3.983035), 6);
             Assert.True(FlowUnitsHelper.GetWaterDensityTanakaSMOW(20) > FlowUnitsHelper.GetWaterDensityTanaka(20));
-            Assert.Equal(1.6714e-4, FlowUnitsHelper.WeightTimeTemp2FlowM3s_(60, 10, 20), 8);
+            Assert.Equal(1.6714e-4, FlowUnitsHelper.WeightTimeTemp2FlowM3s(60, 10, 20), 8);
             Assert.Equal(0.001, FlowUnitsHelper.LitresTime2FlowM3s(60, 60), 12);
             Assert.Equal(0.509, FlowUnitsHelper.FlowRateM3sToVelocityMs(0.001, 0.05), 3);
             Assert.Equal(0.509, FlowUnitsHelper.FlowRateToFlowVelocityMs(60, 50, FlowUnits.L_MIN), 3);

@@ -15,10 +15,10 @@ namespace Dorvimex.Tools.Units
         {
             // A null input throws here.
             string sdn = dn.ToString();
-            for (int i = dnDesciption.Length - 1; i > 0; i--)
-                if (dnDesciption[i].StartsWith(sdn))
-                    return dnDesciption[i];
-            return dnDesciption[0];
+            for (int i = dnDescription.Length - 1; i > 0; i--)
+                if (dnDescription[i].StartsWith(sdn))
+                    return dnDescription[i];
+            return dnDescription[0];
         }
 
         public static string GetDescriptionByDN(string dns)
@@ -40,7 +40,7 @@ namespace Dorvimex.Tools.Units
         /// Index 0 must stay "Other" as the no-match result. Entries are matched by prefix, so each
         /// "DNxxmm" must be unique.
         /// </summary>
-        static string[] dnDesciption = new string[]
+        static string[] dnDescription = new string[]
                                            {
                                                "Other",
                                                "DN6mm - 1/8inch",

@@ -1,5 +1,4 @@
 using System;
-using Dorvimex.Tools.Units;
 
 namespace Dorvimex.Tools.Units
 {

@@ -264,9 +264,9 @@ namespace Dorvimex.FlowMeter.Business.Controller
         /// <summary>
         /// Example: 120 L/min × 1.667e-5 = 0.002 m3/s.
         /// </summary>
-        public static double FlowRate2M3s(double FlowRate, FlowUnits sourceFlowrateUnits)
+        public static double FlowRate2M3s(double flowRate, FlowUnits sourceFlowrateUnits)
         {
-            return FlowRate*ConversionFlowRateRatioToM3s(sourceFlowrateUnits);
+            return flowRate*ConversionFlowRateRatioToM3s(sourceFlowrateUnits);
         }
 
 
@@ -297,14 +297,12 @@ namespace Dorvimex.FlowMeter.Business.Controller
         /// </summary>
         public static double GetWaterDensityTanaka(double temperature)
         {
-            double temperatureC = temperature;
             // The denominator is zero at -69.34881 °C, so keep the input inside liquid-water
             // range.
-            double d1 = 999.972*
+            return 999.972*
                         (1 -
-                         (((Math.Pow(temperatureC - 3.983035, 2))*(temperatureC + 301.797))/
-                          (522528.9*(temperatureC + 69.34881))));
-            return d1;
+                         (((Math.Pow(temperature - 3.983035, 2))*(temperature + 301.797))/
+                          (522528.9*(temperature + 69.34881))));
         }
 
         /// <summary>
@@ -312,12 +310,10 @@ namespace Dorvimex.FlowMeter.Business.Controller
         /// </summary>
         public static double GetWaterDensityTanakaSMOW(double temperature)
         {
-            double temperatureC = temperature;
-            double d1 = 999.97495*
+            return 999.97495*
                         (1 -
-                         (((Math.Pow(temperatureC - 3.983035, 2))*(temperatureC + 301.797))/
-                          (522528.9*(temperatureC + 69.34881))));
-            return d1;
+                         (((Math.Pow(temperature - 3.983035, 2))*(temperature + 301.797))/
+                          (522528.9*(temperature + 69.34881))));
         }
 
 
@@ -325,7 +321,7 @@ namespace Dorvimex.FlowMeter.Business.Controller
         /// Weight is in kg and time in s. The result is mass over density over time, giving m3/s. A
         /// time of zero yields infinity or NaN.
         /// </summary>
-        public static double WeightTimeTemp2FlowM3s_(double time, double weight, double temperature)
+        public static double WeightTimeTemp2FlowM3s(double time, double weight, double temperature)
         {
             // https://www.nist.gov/pml/weights-and-measures/water-contains
             double waterDensity = GetWaterDensityTanaka(temperature);
@@ -415,9 +411,9 @@ namespace Dorvimex.FlowMeter.Business.Controller
         /// <summary>
         /// Multiplies by 3600. The parameter holds a per-second rate.
         /// </summary>
-        public static double ConvertRateM3sToM3h(double m3hRate)
+        public static double ConvertRateM3sToM3h(double m3sRate)
         {
-            return m3hRate*60*60;
+            return m3sRate*60*60;
         }
 
         public static double ConvertRateM3hToM3s(double m3hRate)
