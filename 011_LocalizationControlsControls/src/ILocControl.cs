@@ -7,6 +7,6 @@ namespace LocalizationControls.Controls
         /// <summary>
         /// Applies the given language to this control's text.
         /// </summary>
-        void SetLocalize(ILanguage laguage);
+        void SetLocalize(ILanguage language);
     }
 }

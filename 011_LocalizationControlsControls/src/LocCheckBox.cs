@@ -38,7 +38,7 @@ namespace LocalizationControls.Controls
                         if (String.IsNullOrEmpty(languageKey))
                         {
                             // Without a key the designer shows a warning instead of blank text.
-                            langInfo = "--- Language key is missing!";
+                            langInfo = BaseLanguage.KeyMissingStr;
                         }
                         else
                         {

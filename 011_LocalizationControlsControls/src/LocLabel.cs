@@ -44,7 +44,7 @@ namespace LocalizationControls.Controls
                         if (String.IsNullOrEmpty(languageKey))
                         {
                             // Shown in the designer when no key is set, to flag the gap.
-                            langInfo = "--- Language key is missing!";
+                            langInfo = BaseLanguage.KeyMissingStr;
                         }
                         else
                         {

@@ -38,7 +38,7 @@ namespace LocalizationControls.Controls
                     {
                         if (String.IsNullOrEmpty(languageKey))
                         {
-                            langInfo = "--- Language key is missing!";
+                            langInfo = BaseLanguage.KeyMissingStr;
                         }
                         else
                         {
