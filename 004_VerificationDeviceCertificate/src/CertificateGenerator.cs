@@ -5,13 +5,11 @@ using System.IO;
 using System.Reflection;
 using Entities;
 using Microsoft.Reporting.WinForms;
-using VerificationDevice.Certificate;
 
 using Dorvimex.Globalization.Languages;
 
 namespace VerificationDevice.Certificate
 {
-    //CertificateGenerator
     public static class CertificateGenerator
     {
         /// <summary>
@@ -123,30 +121,30 @@ namespace VerificationDevice.Certificate
         /// data source names must match the dataset names declared inside Certificate1.rdlc
         /// exactly, or the report cannot bind that data.
         /// </summary>
-        public static void Preview2(ReportViewer _reportViewer, Protocol protocol)
+        public static void Preview(ReportViewer reportViewer, Protocol protocol)
         {
-            _reportViewer.LocalReport.ReportEmbeddedResource = "Certificate.Certificate1.rdlc";
+            reportViewer.LocalReport.ReportEmbeddedResource = "Certificate.Certificate1.rdlc";
             // Sources are added to the existing collection without clearing it, so calling this
             // twice on the same viewer leaves both sets attached.
-            _reportViewer.LocalReport.DataSources.Add(
+            reportViewer.LocalReport.DataSources.Add(
                new ReportDataSource(
                    "DataSet1_CertificateData",
                    GetCertificateParametersDataset(protocol).Tables[0]));
-            _reportViewer.LocalReport.DataSources.Add(
+            reportViewer.LocalReport.DataSources.Add(
                new ReportDataSource(
                    "MeasuredDataSet_MeasuredDataTable",
                    GetCertificateMeasuredDataSet(
                        protocol, 
                        "Certificate.MeasuredDataSet.xsd",
                        "MeasuredDataTable").Tables[0]));
-            _reportViewer.LocalReport.DataSources.Add(
+            reportViewer.LocalReport.DataSources.Add(
                new ReportDataSource(
                    "FlowMeterDataSet_FlowMeterDataTable",
                    GetFlowMeterDataSet(
                        protocol,
                        "Certificate.FlowMeterDataSet.xsd",
                        "FlowMeterDataTable").Tables[0]));
-            _reportViewer.LocalReport.DataSources.Add(
+            reportViewer.LocalReport.DataSources.Add(
                new ReportDataSource(
                    "VerificationDeviceDataSet_VDDataTable",
                    GetVDDataSet(

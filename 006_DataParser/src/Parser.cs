@@ -13,8 +13,7 @@ namespace DataParser
 
         public Protocol Parse(string fileName)
         {
-            Protocol p = Load(fileName);
-            return p;
+            return Load(fileName);
         }
 
         protected string GetAttr(XmlNode node, string attribute)

@@ -54,8 +54,6 @@ namespace Core
 
             DB db = new DB(connectionString);
 
-            System.Data.Linq.Table<DORVIMEX.VerificationDevice.DAL.Protocol> protcol = db.Protocols;
-
             DORVIMEX.VerificationDevice.DAL.Protocol protocolDb = new DORVIMEX.VerificationDevice.DAL.Protocol();
 
             protocolDb.Date = protocol.Date;
@@ -85,7 +83,7 @@ namespace Core
             protocolDb.FMMaximumFlowRateUnits = protocol.FlowMeter.MaximumFlowRateUnitsM3pS;
             protocolDb.FMProductSN = protocol.FlowMeter.ProductSN;
 
-            protcol.InsertOnSubmit(protocolDb);
+            db.Protocols.InsertOnSubmit(protocolDb);
             // The first submit is what assigns protocolDb.ID; the measured rows below copy that
             // ID, so the header must be stored before they are built.
             db.SubmitChanges();
@@ -177,7 +175,7 @@ namespace Core
             DB db = new DB(connectionString);
             foreach (var data in db.Protocols)
             {
-                Protocol item = Protocol.Create() as Protocol;
+                Protocol item = Protocol.Create();
 
                 item.Id = data.ID;
                 item.Date = data.Date;
@@ -252,22 +250,13 @@ namespace Core
             }
         }
 
-        public void PreviewCertificate(ReportViewer _reportViewer, Protocol protocol)
+        public void PreviewCertificate(ReportViewer reportViewer, Protocol protocol)
         {
- 
-            string appPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-
-            string pathToRdlc = Path.Combine(appPath, "Certificate1.rdlc");
-            string pathToSchema = Path.Combine(appPath, "Certificate.xsd");
-
-            CertificateGenerator.Preview2(_reportViewer, protocol); 
- 
+            CertificateGenerator.Preview(reportViewer, protocol);
         }
 
         public bool GetExistInDBByDate(DateTime dateTime)
         {
-            List<Protocol> protocols = new List<Protocol>();
-
             DB db = new DB(connectionString);
             // Matches the exact stored DateTime value, so a test date that differs only in its
             // time part counts as a different protocol.
@@ -298,18 +287,17 @@ namespace Core
         {
 
             DB db = new DB(connectionString);
-            Entities.Protocol p = protocol;
-            
+
             // The placeholders are numbered to match the argument order below, with the id passed
             // first as {0}; adding a column means keeping both in step.
             db.ExecuteCommand("update Protocol set TesterName={1}, Company={2},CustomerTag={3},Department={4},Location={5},FMProductSN={6} where id={0}"
-                , p.Id
-                , p.TesterName
-                , p.Company
-                , p.CustomerTag
-                , p.Department
-                , p.Location
-                , p.FlowMeter.ProductSN
+                , protocol.Id
+                , protocol.TesterName
+                , protocol.Company
+                , protocol.CustomerTag
+                , protocol.Department
+                , protocol.Location
+                , protocol.FlowMeter.ProductSN
                 );
 
         }
