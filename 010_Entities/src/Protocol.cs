@@ -201,10 +201,6 @@ namespace Entities
                     {
                         return Language.Instance.Get("MeasuredData.Unlimited");
                     }
-                    if (LoLimit.Value == double.MinValue)
-                    {
-                        return Language.Instance.Get("MeasuredData.Unlimited");
-                    }
                     else
                     {
                         return LoLimit.ToString(); 
@@ -225,10 +221,6 @@ namespace Entities
                     }
                     // double.MaxValue marks "no upper limit". HiLimit.Value throws if HiLimit is
                     // null and the limit is not a percent limit.
-                    if (HiLimit.Value == double.MaxValue)
-                    {
-                        return Language.Instance.Get("MeasuredData.Unlimited");
-                    }
                     if (HiLimit.Value == double.MaxValue)
                     {
                         return Language.Instance.Get("MeasuredData.Unlimited");
@@ -434,7 +426,7 @@ namespace Entities
         /// <summary>
         /// Описание выводимое в интерфейс пользователя
         /// </summary>
-        public string Decription
+        public string Description
         {
             get
             {

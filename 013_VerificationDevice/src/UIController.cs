@@ -70,12 +70,12 @@ namespace VerificationDevice
         /// </summary>
         internal void DeviceChange(bool isAfterStart)
         {
-            bool _isNewDetected, _isRemoved;
-            LoadDevices(out _isNewDetected, out _isRemoved);
+            bool isNewDetected, isRemoved;
+            LoadDevices(out isNewDetected, out isRemoved);
 
-            if (!isAfterStart && (_isNewDetected | _isRemoved))
+            if (!isAfterStart && (isNewDetected | isRemoved))
             {
-                UpdateOpenForm(_isNewDetected, _isRemoved);
+                UpdateOpenForm(isNewDetected, isRemoved);
             }
         }
 

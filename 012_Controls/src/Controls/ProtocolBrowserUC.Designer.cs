@@ -129,7 +129,7 @@ namespace Controls
             this.listView1.UseCompatibleStateImageBehavior = false;
             this.listView1.View = System.Windows.Forms.View.Details;
             this.listView1.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler( this.listView1_ColumnClick );
-            this.listView1.SelectedIndexChanged += new System.EventHandler( this.listBox1_SelectedIndexChanged );
+            this.listView1.SelectedIndexChanged += new System.EventHandler( this.listView1_SelectedIndexChanged );
             // 
             // columnHeader1
             // 

@@ -98,7 +98,7 @@ namespace Controls
         #endregion
 
         #region Event handlers
-        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (onSelectedIndexChanged != null)
                 onSelectedIndexChanged(sender, e);
