@@ -66,7 +66,7 @@ namespace Tests
             while (!File.Exists(Path.Combine(root, "Parts.csproj")))
                 root = Path.GetDirectoryName(root);
             var keys = Directory.GetFiles(root, "*.cs", SearchOption.AllDirectories)
-                .Where(f => Regex.IsMatch(f, @"[\\/]0\d\d_[^\\/]+[\\/]"))
+                .Where(f => !Regex.IsMatch(f, @"[\\/](tests|stubs|bin|obj)[\\/]"))
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"(?:Get\(|LanguageKey = )""([^""]+)""").Cast<Match>())
                 .Select(m => m.Groups[1].Value).Where(k => !k.EndsWith(".")).Distinct().ToList();
             Assert.NotEmpty(keys);
