@@ -139,7 +139,7 @@ namespace Dorvimex.Globalization.ExcelXml
         private void ReadCell(XmlNode rowNode, LanguageInfo language)
         {
             int i = 0;
-            String str_key = null;
+            String key = null;
             foreach (XmlNode node in rowNode.ChildNodes)
             {
                 if (node.Name == "Cell")
@@ -152,14 +152,14 @@ namespace Dorvimex.Globalization.ExcelXml
                         if (data.InnerText.IndexOf("---") != 0)
                         {
                             if (i == 0)
-                                str_key = data.InnerText;
+                                key = data.InnerText;
                             else if (i == language.ColumnIndex)
                             {
                                 // The key comes from the first column of the same row; a later row
                                 // with the same key replaces the earlier text.
-                                strings[str_key] = data.InnerText;
+                                strings[key] = data.InnerText;
                                 // A "<br>" in the sheet becomes a line break in the returned text.
-                                strings[str_key] = strings[str_key].Replace("<br>", "\n");
+                                strings[key] = strings[key].Replace("<br>", "\n");
                             }
                         }
                         // The column counter moves only for cells that hold a Data element, so a
